@@ -78,7 +78,7 @@ namespace AuctionManager
 		private Container components;
 		public Resources()
 		{
-			bool recursing = false;
+			bool constructed = false;
 			try
 			{
 				this.InitializeComponent();
@@ -156,16 +156,16 @@ namespace AuctionManager
 						this.icon_processing[i] = new Icon(assembly.GetManifestResourceStream("am_processing" + (i + 1) + ".ico"));
 					}
 					this.icon_offline = new Icon(assembly.GetManifestResourceStream("am_offline.ico"));
-					recursing = true;
+					constructed = true;
 				}
 				catch (Exception)
 				{
-					recursing = true;
+					constructed = true;
 				}
 			}
 			finally
 			{
-				if (!recursing)
+				if (!constructed)
 				{
 					base.Dispose(true);
 				}
