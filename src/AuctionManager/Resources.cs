@@ -176,11 +176,7 @@ namespace AuctionManager
 		{
 			if (this.components != null)
 			{
-				IDisposable disposable;
-				if ((disposable = this.components) != null)
-				{
-					disposable.Dispose();
-				}
+				this.components.Dispose();
 			}
 		}
 
