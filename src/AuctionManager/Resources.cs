@@ -150,7 +150,7 @@ namespace AuctionManager
 					this.image_auction_remove = Image.FromStream(assembly.GetManifestResourceStream("auction_remove-32x32.png"));
 					this.image_part_remove = Image.FromStream(assembly.GetManifestResourceStream("part_remove-32x32.png"));
 					this.image_supplier_remove = Image.FromStream(assembly.GetManifestResourceStream("supplier_remove-32x32.png"));
-					Array.Resize<Icon>(ref this.icon_processing, 8);
+					Array.Resize(ref this.icon_processing, 8);
 					for (int i = 0; i < this.icon_processing.Length; i++)
 					{
 						this.icon_processing[i] = new Icon(assembly.GetManifestResourceStream("am_processing" + (i + 1) + ".ico"));
